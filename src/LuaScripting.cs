@@ -1,0 +1,34 @@
+using System;
+using System.Text;
+using KeraLua;
+
+namespace Harotaro
+{
+    internal class LuaScripting : IDisposable
+    {
+        private Lua Lua = new Lua(true) { Encoding = Encoding.UTF8 };
+        internal LuaScripting()
+        {
+        }
+        public void Dispose()
+        {
+            this.Lua?.Close();
+            this.Lua?.Dispose();
+            this.Lua = null;
+        }
+        internal void Init(string fileName)
+        {
+            Lua.OpenLibs();
+            if (Lua.LoadFile(fileName) != LuaStatus.OK) throw new Exception(Lua.ToString(1));
+            if (Lua.PCall(0, 0, 0) != LuaStatus.OK) throw new Exception(Lua.ToString(1));
+
+        }
+        internal string GetJobClass(string jobContent)
+        {
+            Lua.GetGlobal("GetJobClass");
+            Lua.PushString(jobContent);
+            if (Lua.PCall(1, 1, 0) != LuaStatus.OK) throw new Exception(Lua.ToString(1));
+            return Lua.ToString(-1);
+        }
+    }
+}
