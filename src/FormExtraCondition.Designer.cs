@@ -49,7 +49,7 @@ public class FormExtraCondition : Form
 		{
 		    return;
 		}
-		foreach (Tuple<string, string> item in Ixrilor.DB.EnumSyokusyu2(comboBoxItem.Code))
+		foreach (Tuple<string, string> item in Gecado.DB.EnumSyokusyu2(comboBoxItem.Code))
 		{
 			comboBox2.Items.Add(new ComboBoxItem(item.Item1, item.Item2, null));
 		}

@@ -49,7 +49,7 @@ namespace Harotaro
           this.ResultView.Columns.Add(vc);
         }
 
-        foreach (var tuple in Ixrilor.DB.EnumTodofuken())
+        foreach (var tuple in Gecado.DB.EnumTodofuken())
         {
           this.Todofuken.Add(tuple.Item2);
         }
@@ -312,7 +312,7 @@ namespace Harotaro
       // Saved values are list indexes, so the order of Items.Add here defines their meaning.
       // Reordering or inserting entries changes what a stored index selects. Default 1 is
       // NLRemove.
-      this.NLConverters.SelectedIndex = Ixrilor.DB.GetLastGuiInt("NLConverters", 1);
+      this.NLConverters.SelectedIndex = Gecado.DB.GetLastGuiInt("NLConverters", 1);
 
       this.TextEncodings.Items.Add(new TextEncodingItem("UTF-8", new System.Text.UTF8Encoding(false)));
       this.TextEncodings.Items.Add(new TextEncodingItem("UTF-8 +BOM", new System.Text.UTF8Encoding(true)));
@@ -323,18 +323,18 @@ namespace Harotaro
       this.TextEncodings.Items.Add(new TextEncodingItem("Shift_JIS (CP932)", System.Text.Encoding.GetEncoding(932)));
       this.TextEncodings.Items.Add(new TextEncodingItem("EUC-JP (CP51932)", System.Text.Encoding.GetEncoding(51932)));
       // Same index rule as above. Default 0 is UTF-8 without BOM.
-      this.TextEncodings.SelectedIndex = Ixrilor.DB.GetLastGuiInt("TextEncodings", 0);
-      this.CsvHeader.Checked = Ixrilor.DB.GetLastGuiBool("CsvHeader", true);
+      this.TextEncodings.SelectedIndex = Gecado.DB.GetLastGuiInt("TextEncodings", 0);
+      this.CsvHeader.Checked = Gecado.DB.GetLastGuiBool("CsvHeader", true);
     }
 
     private void FormSearchResult_FormClosed(object sender, FormClosedEventArgs e)
     {
-      Ixrilor.DB.SaveLastGui("NLConverters", this.NLConverters.SelectedIndex);
-      Ixrilor.DB.SaveLastGui("TextEncodings", this.TextEncodings.SelectedIndex);
-      Ixrilor.DB.SaveLastGui("CsvHeader", this.CsvHeader.Checked);
+      Gecado.DB.SaveLastGui("NLConverters", this.NLConverters.SelectedIndex);
+      Gecado.DB.SaveLastGui("TextEncodings", this.TextEncodings.SelectedIndex);
+      Gecado.DB.SaveLastGui("CsvHeader", this.CsvHeader.Checked);
     }
 
-    internal void OnJobReceived(Ixrilor.JobItem job)
+    internal void OnJobReceived(Gecado.JobItem job)
     {
       // 1レコードを複数行に分解 (就業場所)
       foreach (string subitem in job["就業場所"].ToString().Split(new char[] { '\n' }))
@@ -460,8 +460,8 @@ namespace Harotaro
 
     private string GetFilename(string ext)
     {
-      string filename = Ixrilor.DB.GetLastGui("SavingFilePattern", Ixrilor.SAVING_DEFAULT_LEAFNAME);
-      if (Ixrilor.DB.GetLastGuiBool("SavingAllowExpandEnvironment", false))
+      string filename = Gecado.DB.GetLastGui("SavingFilePattern", Gecado.SAVING_DEFAULT_LEAFNAME);
+      if (Gecado.DB.GetLastGuiBool("SavingAllowExpandEnvironment", false))
       {
         DateTime now = DateTime.Now;
         // Placeholders are case-sensitive: %MM% is month, %mm% is minute. They are replaced only
@@ -607,7 +607,7 @@ namespace Harotaro
           });
         }
         //4. 開く
-        if (Ixrilor.DB.GetLastGuiBool("XlsxAutoOpen", false))
+        if (Gecado.DB.GetLastGuiBool("XlsxAutoOpen", false))
         {
           Process.Start(this.SaveFileDialog.FileName);
         }

@@ -3,7 +3,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 
-using Gecado;
+using static Harotaro.Gecado;
 
 namespace Harotaro {
     /// <summary>

@@ -14,8 +14,8 @@ using System.Data.SQLite;
 using System.Text.RegularExpressions;
 
 using AngleSharp.Dom;
-using AngleSharp.Dom.Html;
-using AngleSharp.Parser.Html;
+using AngleSharp.Html.Dom;
+using AngleSharp.Html.Parser;
 
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.FileIO;
@@ -26,7 +26,7 @@ namespace Harotaro
     {
         #region メンバ
         private static readonly string SCHEME_SEPARATOR = "://";
-        private static readonly string SERVER = Uri.UriSchemeHttps + SCHEME_SEPARATOR + String.Join(".", "www", "hellowork", "mhlw", "go", "jp");
+        private static readonly string SERVER = Environment.GetEnvironmentVariable("HAROTARO_SERVER") ?? Uri.UriSchemeHttps + SCHEME_SEPARATOR + String.Join(".", "www", "hellowork", "mhlw", "go", "jp");
         private static readonly string SERVER_DIR = "kensaku";
 
         /// <summary>
@@ -301,7 +301,7 @@ namespace Harotaro
                             // Page numbers sent to the server start at 2 for the first loop pass,
                             // because page 1 came from Build4SearchFirst. The loop index i only
                             // names the log files, starting from 000.
-                            var postParamNext = SearchParam.Build4SearchNext(jobCount, i + 1);
+                            var postParamNext = SearchParam.Build4SearchNext(jobCount, i + 2);
                             DBG.Save(postParamNext, string.Format("04_SearchNext[{0:D3}].post.txt", i));
                             var howtolookhtml2 = Gecado.GetHtml(URL_Search, postParamNext);
                             DBG.Save(howtolookhtml2, string.Format("04_SearchNext[{0:D3}].html", i));
@@ -1192,12 +1192,12 @@ namespace Harotaro
         #region ハロワHTML解析
         internal class DocParser
         {
-            private readonly AngleSharp.Parser.Html.HtmlParser Parser = new AngleSharp.Parser.Html.HtmlParser();
+            private readonly AngleSharp.Html.Parser.HtmlParser Parser = new AngleSharp.Html.Parser.HtmlParser();
             private readonly IHtmlDocument Parsed;
 
             internal DocParser(string html)
             {
-                this.Parsed = Parser.Parse(html);
+                this.Parsed = Parser.ParseDocument(html);
             }
 
             /// <summary>
@@ -1377,8 +1377,8 @@ namespace Harotaro
                     {"ID_nenjiYukyu",           "6ヶ月経過後の年次有給休暇日数"},
                 };
 
-                var parser = new AngleSharp.Parser.Html.HtmlParser();
-                var doc = parser.Parse(html);
+                var parser = new AngleSharp.Html.Parser.HtmlParser();
+                var doc = parser.ParseDocument(html);
                 foreach (var x in doc.GetElementsByTagName("div"))
                 {
                     var idAttr = x.GetAttribute("id");

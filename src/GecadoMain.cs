@@ -707,7 +707,7 @@ namespace Harotaro
             if (!SetLicense(param, (ComboBoxItem)License31.SelectedItem, (ComboBoxItem)License32.SelectedItem, (ComboBoxItem)License33.SelectedItem, 2)) return;
 
             //エラー表示
-            if (param.IsValid())
+            if (!param.IsValid())
             {
                 MessageBox.Show(param.BuildError, "入力誤り", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
