@@ -609,7 +609,7 @@ namespace Harotaro
         //4. 開く
         if (Gecado.DB.GetLastGuiBool("XlsxAutoOpen", false))
         {
-          Process.Start(this.SaveFileDialog.FileName);
+          Helpers.OpenWithShell(this.SaveFileDialog.FileName);
         }
       }
       catch (Exception error)

@@ -434,7 +434,7 @@ namespace Harotaro
 
             internal static void OpenFolder()
             {
-                Process.Start(DBDir);
+                Helpers.OpenWithShell(DBDir);
             }
 
             internal string GetJobClass(string jobContent)
@@ -1937,7 +1937,7 @@ namespace Harotaro
             /// <summary>
             /// Runs both builders in non-throwing mode. Each builder resets BuildError, so the text
             /// is gathered after each call. The range checks at the top of the builders still throw
-            /// regardless of mode.
+            /// regardless of mode. The gathered text is left in BuildError for the caller to show.
             /// </summary>
             internal bool IsValid()
             {
@@ -1946,6 +1946,7 @@ namespace Harotaro
                 error += BuildError;
                 this.Build4SavingDetail(false);
                 error += BuildError;
+                BuildError = error;
                 return string.IsNullOrWhiteSpace(error);
             }
             /// <summary>

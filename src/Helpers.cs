@@ -36,6 +36,22 @@ namespace Harotaro
                 Trace.WriteLine(e.Message);
             }
         }
+        /// <summary>
+        /// Opens a file or folder with the desktop's associated program. Mono's Process.Start does
+        /// not hand a document or folder to the desktop's opener, so on Unix xdg-open is started
+        /// directly.
+        /// </summary>
+        public static void OpenWithShell(string path)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                Process.Start(new ProcessStartInfo("xdg-open", "\"" + path + "\"") { UseShellExecute = false });
+            }
+            else
+            {
+                Process.Start(path);
+            }
+        }
         public static void GetAllExceptionMessage(Exception e, ref string msg)
         {
             if (e.InnerException != null)
