@@ -322,7 +322,11 @@ namespace Harotaro {
         /// <param name="e"></param>
         private void FormSearcher_FormClosing(object sender, FormClosingEventArgs e) {
 
+            // OK, Ignore or Abort decided before the close are kept for the caller; Cancel() would
+            // otherwise turn every result into Cancel.
+            var result = DialogResult;
             Cancel();
+            if (result != DialogResult.None) { DialogResult = result; }
         }
 
         /// <summary>
