@@ -11,4 +11,10 @@ export XDG_CONFIG_HOME=$(mktemp -d)
 export LANG=C.UTF-8
 cd "$root/tests/Harotaro.Tests/bin/Debug/net48"
 run=(mono "$runner" Harotaro.Tests.dll -noappdomain -parallel none)
-if [[ -n ${DISPLAY:-} ]]; then "${run[@]}"; else xvfb-run -a -s "-screen 0 1280x1024x24" "${run[@]}"; fi
+[[ -n ${DISPLAY:-} ]] || run=(xvfb-run -a -s "-screen 0 1280x1024x24" "${run[@]}")
+rc=0
+"${run[@]}" | tee test-output.txt || rc=$?
+# xunit の集計行から「N passed, N failed」の行を出す
+sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\).*/\1 \2 \3/p' test-output.txt |
+  awk '{ print $1 - $2 - $3 " passed, " $2 + $3 " failed" }'
+exit $rc
