@@ -2149,7 +2149,7 @@ namespace Harotaro
                     // 求人区分＝一般(フルタイム)または障害者(フルタイム)または新卒既卒または季節または出稼ぎ
 
                     if ((this.kjKbnRadioBtn == Kjkbn.Ippan && this.ippanCKBox == TimeCKBox.Fulltime) ||
-                        (this.kjKbnRadioBtn == Kjkbn.Syogai && this.ippanCKBox == TimeCKBox.Fulltime) ||
+                        (this.kjKbnRadioBtn == Kjkbn.Syogai && this.sGSYACKBox == TimeCKBox.Fulltime) ||
                         (this.kjKbnRadioBtn == Kjkbn.SinKisotu) ||
                         (this.kjKbnRadioBtn == Kjkbn.Kisetu) ||
                         (this.kjKbnRadioBtn == Kjkbn.Dekasegi))
@@ -2171,7 +2171,7 @@ namespace Harotaro
                     // 求人区分＝一般(パート)または障害者(パート)
 
                     if ((this.kjKbnRadioBtn == Kjkbn.Ippan && this.ippanCKBox == TimeCKBox.Parttime) ||
-                        (this.kjKbnRadioBtn == Kjkbn.Syogai && this.ippanCKBox == TimeCKBox.Parttime))
+                        (this.kjKbnRadioBtn == Kjkbn.Syogai && this.sGSYACKBox == TimeCKBox.Parttime))
                     {
                         if (this.koyo.HasFlag(Koyo.Parttime)) { ret.Add(PP("koyoPartCKBox", "5")); }
                         if (this.koyo.HasFlag(Koyo.YukiPart)) { ret.Add(PP("koyoPartCKBox", "6")); }

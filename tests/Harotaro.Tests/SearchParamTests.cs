@@ -24,6 +24,13 @@ namespace Harotaro.Tests
             param.ippanCKBox = P.TimeCKBox.Parttime;
             Assert.True(param.IsValid());
 
+            // Disability jobs are checked against their own full-time / part-time box.
+            var disability = new P { kjKbnRadioBtn = P.Kjkbn.Syogai, sGSYACKBox = P.TimeCKBox.Fulltime, koyo = P.Koyo.Seisyain };
+            Assert.True(disability.IsValid());
+            disability.sGSYACKBox = P.TimeCKBox.Parttime;
+            disability.koyo = P.Koyo.Parttime;
+            Assert.True(disability.IsValid());
+
             var graduate = new P { kjKbnRadioBtn = P.Kjkbn.SinKisotu, ippanCKBox = P.TimeCKBox.Fulltime };
             Assert.False(graduate.IsValid());
             graduate.ippanCKBox = P.TimeCKBox.None;
