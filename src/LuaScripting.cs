@@ -27,8 +27,11 @@ namespace Harotaro
         {
             Lua.GetGlobal("GetJobClass");
             Lua.PushString(jobContent);
-            if (Lua.PCall(1, 1, 0) != LuaStatus.OK) throw new Exception(Lua.ToString(1));
-            return Lua.ToString(-1);
+            var status = Lua.PCall(1, 1, 0);
+            var result = Lua.ToString(-1);
+            Lua.Pop(1);
+            if (status != LuaStatus.OK) throw new Exception(result);
+            return result;
         }
     }
 }

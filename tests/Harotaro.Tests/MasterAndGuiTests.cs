@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -54,6 +55,17 @@ namespace Harotaro.Tests
             Assert.Equal("", bad["_賃金(最小)"]);
             Assert.Contains("数値化できません", bad.Warnings);
             Assert.Contains("「賃金」がありません", new Func<string>(() => { var j = new Gecado.JobItem(); j.ComplementExtraInfo(); return j.Warnings; })());
+
+            // A failing script reports its own error, and no call leaves values on the Lua stack.
+            var script = Path.GetTempFileName();
+            File.WriteAllText(script, "function GetJobClass(s) if s == '' then error('empty job') end return s end");
+            using (var lua = new LuaScripting())
+            {
+                lua.Init(script);
+                Assert.Equal("営業", lua.GetJobClass("営業"));
+                Assert.Contains("empty job", Assert.Throws<Exception>(() => lua.GetJobClass("")).Message);
+                Assert.Equal(0, Priv.Get<KeraLua.Lua>(lua, "Lua").GetTop());
+            }
         }
 
         [Fact]
