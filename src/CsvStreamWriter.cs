@@ -19,7 +19,7 @@ namespace Harotaro
             Writer = writer;
             Delimiter = delimiter;
             SDelimiter = delimiter.ToString();
-            NeedQuoterMarkChars = new char[] { delimiter, QuoterMark };
+            NeedQuoterMarkChars = new char[] { delimiter, QuoterMark, '\r', '\n' };
         }
 
         /// <summary>
@@ -41,8 +41,8 @@ namespace Harotaro
                 Writer.Write(Delimiter);
             }
 
-            // Only fields holding the delimiter or the quote mark are wrapped in quotes. With ',',
-            // a"b is written as "a""b".
+            // Only fields holding the delimiter, the quote mark or a line break are wrapped in
+            // quotes. With ',', a"b is written as "a""b".
             var hasNeedQuoterMarkChar = (field.IndexOfAny(NeedQuoterMarkChars) >= 0);
 
             if (hasNeedQuoterMarkChar)

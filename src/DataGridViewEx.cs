@@ -17,7 +17,11 @@ namespace Harotaro
                 int wParam = (int)m.WParam;
                 if (wParam == 7864320)
                 {// マウスを右へスクロール
-                    base.FirstDisplayedScrollingColumnIndex++;
+                    // This keeps the first visible column index at or below the last column.
+                    if (base.FirstDisplayedScrollingColumnIndex < base.ColumnCount - 1)
+                    {
+                        base.FirstDisplayedScrollingColumnIndex++;
+                    }
                     m.Result = (IntPtr)1;
                 }
                 else if (wParam == -7864320)

@@ -57,6 +57,8 @@ namespace Harotaro.Tests
             // Newlines kept as they are.
             var kept = Encoding.UTF8.GetString(Flatten(form, ',', 0, 0, false));
             Assert.Contains("\"入力,電話\r\n来客\"", kept);
+            var keptTsv = Encoding.UTF8.GetString(Flatten(form, '\t', 0, 0, false));
+            Assert.Contains("\t\"入力,電話\r\n来客\"\t", keptTsv);
 
             // UTF-8 with BOM, UTF-16 BE with BOM and Shift_JIS encode the same text.
             var bom = Flatten(form, ',', 1, 1, true);
@@ -66,6 +68,14 @@ namespace Harotaro.Tests
             Assert.Equal(csv, Encoding.BigEndianUnicode.GetString(be, 2, be.Length - 2));
             var sjis = Flatten(form, ',', 1, 6, true);
             Assert.Equal(csv, Encoding.GetEncoding(932).GetString(sjis));
+
+            // The horizontal wheel stops at the last column.
+            var grid = Priv.Get<DataGridViewEx>(form, "ResultView");
+            for (var i = 0; i < grid.ColumnCount; i++)
+            {
+                Priv.Call(grid, "WndProc", Message.Create(grid.Handle, 0x020E, (IntPtr)7864320, IntPtr.Zero));
+            }
+            Assert.Equal(grid.ColumnCount - 1, grid.FirstDisplayedScrollingColumnIndex);
         }
 
         [Fact]
