@@ -102,6 +102,7 @@ namespace Harotaro
                         new Point(     0, y1 + o1)
                     };
                     g.FillPolygon(fgBrush2, p2);
+                    fgBrush2.Dispose();
                 }
             }
             return bmp;
@@ -294,7 +295,7 @@ namespace Harotaro
         private void DoubleBorderButtons_Paint(object sender, PaintEventArgs e)
         {
             var btn = (Button)sender;
-            var pen = new Pen(btn.FlatAppearance.BorderColor);
+            using (var pen = new Pen(btn.FlatAppearance.BorderColor))
             // For the 131 x 45 buttons, this inner line starts at (4, 3) and measures 122 x 38,
             // ending at x 126 and y 41.
             e.Graphics.DrawRectangle(pen, new Rectangle(4, 3, btn.Width - 9, btn.Height - 7));
